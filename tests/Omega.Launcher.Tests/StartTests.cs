@@ -1,0 +1,18 @@
+using Omega.Launcher.Source_files;
+using Xunit;
+
+namespace Omega.Launcher.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void SplashEndsWithTheMainWindowOpen()
+        {
+            using (var launcher = new Launcher())
+            {
+                Assert.Same(Globals.pForm, launcher.Main);
+                Assert.True(launcher.On(() => launcher.Main.Visible && launcher.Main.Status.Visible));
+            }
+        }
+    }
+}
