@@ -64,6 +64,7 @@ namespace Omega.Launcher.Forms
             this.btnPlay.TabIndex = 4;
             this.btnPlay.Text = "Jogar";
             this.btnPlay.Visible = false;
+            this.btnPlay.Click += new System.EventHandler(this.btnPlay_Click);
             // 
             // btnUpdate
             // 
@@ -73,6 +74,7 @@ namespace Omega.Launcher.Forms
             this.btnUpdate.TabIndex = 5;
             this.btnUpdate.Text = "Atualizar";
             this.btnUpdate.Visible = false;
+            this.btnUpdate.Click += new System.EventHandler(this.btnUpdate_Click);
             // 
             // btnClose
             // 
@@ -96,6 +98,7 @@ namespace Omega.Launcher.Forms
             this.Controls.Add(this.btnClose);
             this.Name = "pMain";
             this.Text = "Omega Launcher";
+            this.Shown += new System.EventHandler(this.pMain_Shown);
             this.ResumeLayout(false);
         }
 

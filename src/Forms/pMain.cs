@@ -1,15 +1,96 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using Omega.Launcher.Properties;
 using Omega.Launcher.Source_files;
 
 namespace Omega.Launcher.Forms
 {
     public partial class pMain : Form
     {
+        private readonly string basePath = AppDomain.CurrentDomain.BaseDirectory;
+        private readonly List<string> outdatedFiles = new List<string>();
+
         public pMain()
         {
             InitializeComponent();
             clsProcessImages.ApplyMagentaTransparentShape(this);
+        }
+
+        private async void pMain_Shown(object sender, EventArgs e)
+        {
+            await CheckFiles();
+        }
+
+        /// <summary>
+        /// Compare the server's file list with the files beside the launcher
+        /// </summary>
+        private async Task CheckFiles()
+        {
+            Common.updatestr();
+            Common.workdid();
+            Common.ChangeStatus("CHECKING");
+
+            string list;
+            try
+            {
+                using (var client = new WebClient())
+                    list = await client.DownloadStringTaskAsync(Globals.UpdateUrl + "filelist.txt");
+            }
+            catch (WebException)
+            {
+                Common.ChangeStatus("LISTERROR");
+                return;
+            }
+
+            // Each line: path relative to the launcher's folder, a tab, and the file's CRC.
+            foreach (string line in list.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] parts = line.Trim().Split('\t');
+                string localFile = Path.Combine(basePath, parts[0]);
+                if (!File.Exists(localFile) || Common.GetHash(localFile) != parts[1])
+                    outdatedFiles.Add(parts[0]);
+            }
+
+            if (outdatedFiles.Count == 0)
+            {
+                Common.EnableStart();
+                return;
+            }
+            showUpdate(true);
+            Common.ChangeStatus("OUTDATED", outdatedFiles.Count.ToString());
+        }
+
+        private async void btnUpdate_Click(object sender, EventArgs e)
+        {
+            showUpdate(false);
+            for (int i = 0; i < outdatedFiles.Count; i++)
+            {
+                string localFile = Path.Combine(basePath, outdatedFiles[i]);
+                Directory.CreateDirectory(Path.GetDirectoryName(localFile));
+                Common.ChangeStatus("DOWNLOADING", outdatedFiles[i]);
+                Common.workdid();
+                using (var client = new WebClient())
+                {
+                    client.DownloadProgressChanged += (s, args) => Common.UpdateCurrentProgress(args.ProgressPercentage);
+                    await client.DownloadFileTaskAsync(Globals.UpdateUrl + "client/" + outdatedFiles[i], localFile);
+                }
+                Common.UpdateCompleteProgress((i + 1) * 100L / outdatedFiles.Count);
+            }
+            Common.EnableStart();
+        }
+
+        private void btnPlay_Click(object sender, EventArgs e)
+        {
+            // Point the client's config at this launcher's server: its host and port.
+            clsConfigEditor.ccjangesite(new Uri(Globals.UpdateUrl).Authority + "/");
+            Process.Start(new ProcessStartInfo(Path.Combine(basePath, Settings.Default.clientExe)) { WorkingDirectory = basePath });
+            if (Settings.Default.closeClient)
+                Close();
         }
 
         public void showPlay(bool show)

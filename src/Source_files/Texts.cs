@@ -7,6 +7,10 @@ namespace Omega.Launcher.Source_files
         private static readonly Dictionary<string, string> texts = new Dictionary<string, string>
         {
             { "COMPLETEPROGRESS", "Progresso total: {0}%" },
+            { "CHECKING", "Verificando os arquivos do cliente..." },
+            { "OUTDATED", "{0} arquivo(s) desatualizado(s). Clique em Atualizar." },
+            { "DOWNLOADING", "Baixando {0}..." },
+            { "LISTERROR", "Não foi possível obter a lista de arquivos do servidor." },
         };
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
@@ -11,18 +12,37 @@ using Xunit;
 namespace Omega.Launcher.Tests
 {
     /// <summary>
-    /// Runs the Splash as Program.Main runs it, on a UI thread of its own, and waits for the main window.
+    /// Runs the Splash as Program.Main runs it, on the tests' UI thread, and waits for the main window.
     /// </summary>
     sealed class Launcher : IDisposable
     {
-        private readonly Thread thread;
+        // One UI thread serves every run: Mono's WindowsFormsSynchronizationContext posts to the
+        // first thread that used it, so awaits on a later thread would never come back.
+        private static readonly BlockingCollection<Action> uiWork = StartUiThread();
+        private readonly ManualResetEventSlim ended = new ManualResetEventSlim();
+
+        private static BlockingCollection<Action> StartUiThread()
+        {
+            var work = new BlockingCollection<Action>();
+            var thread = new Thread(() =>
+            {
+                foreach (Action action in work.GetConsumingEnumerable())
+                    action();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            return work;
+        }
 
         public Launcher()
         {
             Globals.pForm = null;
-            thread = new Thread(() => Application.Run(new Splash()));
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
+            uiWork.Add(() =>
+            {
+                Application.Run(new Splash());
+                ended.Set();
+            });
             WaitFor(() => Globals.pForm != null && Globals.pForm.Visible);
         }
 
@@ -45,7 +65,7 @@ namespace Omega.Launcher.Tests
         public void Dispose()
         {
             On(Main.Close);
-            Assert.True(thread.Join(10000));
+            Assert.True(ended.Wait(10000));
         }
     }
 }

@@ -8,10 +8,11 @@ namespace Omega.Launcher.Tests
         [Fact]
         public void SplashEndsWithTheMainWindowOpen()
         {
+            using (new Server())
             using (var launcher = new Launcher())
             {
                 Assert.Same(Globals.pForm, launcher.Main);
-                Assert.True(launcher.On(() => launcher.Main.Visible && launcher.Main.Status.Visible));
+                Assert.True(launcher.On(() => launcher.Main.Visible && launcher.Main.Region != null));
             }
         }
     }
