@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Omega.Launcher.Source_files;
 
 namespace Omega.Launcher.Forms
 {
@@ -31,7 +32,7 @@ namespace Omega.Launcher.Forms
             eventTextBox = new TextBox();
             eventTextBox.Multiline = true;
             eventTextBox.ReadOnly = true;
-            eventTextBox.Location = new Point(16, 490);
+            eventTextBox.Location = new Point(tableDate.Left, tableDate.Bottom + 7);
             eventTextBox.Width = 700;
             eventTextBox.Height = 60;
             eventTextBox.BackColor = Color.Black;
@@ -59,7 +60,7 @@ namespace Omega.Launcher.Forms
                 using (var client = new WebClient())
                 {
                     client.Headers.Add("User-Agent", "Omega_launcher");
-                    string json = await client.DownloadStringTaskAsync("https://calendar-host.example/launcher/calendar.php");
+                    string json = await client.DownloadStringTaskAsync(Globals.calendarUrl);
                     eventos = JsonConvert.DeserializeObject<List<CalendarEvent>>(json);
                 }
             }
@@ -165,6 +166,11 @@ namespace Omega.Launcher.Forms
                 currentYear--;
             }
             await LoadCalendar(currentMonth, currentYear);
+        }
+
+        private void pic_Close_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         /// <summary>

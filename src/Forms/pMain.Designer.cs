@@ -22,6 +22,9 @@ namespace Omega.Launcher.Forms
             this.btnPlay = new System.Windows.Forms.Button();
             this.btnUpdate = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
+            this.richChangelog = new System.Windows.Forms.RichTextBox();
+            this.btnCalendar = new System.Windows.Forms.Button();
+            this.btnAssets = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // Status
@@ -85,6 +88,32 @@ namespace Omega.Launcher.Forms
             this.btnClose.Text = "X";
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
+            // richChangelog
+            // 
+            this.richChangelog.Location = new System.Drawing.Point(40, 60);
+            this.richChangelog.Name = "richChangelog";
+            this.richChangelog.ReadOnly = true;
+            this.richChangelog.Size = new System.Drawing.Size(520, 290);
+            this.richChangelog.TabIndex = 7;
+            // 
+            // btnCalendar
+            // 
+            this.btnCalendar.Location = new System.Drawing.Point(600, 60);
+            this.btnCalendar.Name = "btnCalendar";
+            this.btnCalendar.Size = new System.Drawing.Size(160, 40);
+            this.btnCalendar.TabIndex = 8;
+            this.btnCalendar.Text = "Calendário";
+            this.btnCalendar.Click += new System.EventHandler(this.btnCalendar_Click);
+            // 
+            // btnAssets
+            // 
+            this.btnAssets.Location = new System.Drawing.Point(600, 110);
+            this.btnAssets.Name = "btnAssets";
+            this.btnAssets.Size = new System.Drawing.Size(160, 40);
+            this.btnAssets.TabIndex = 9;
+            this.btnAssets.Text = "Alternar assets";
+            this.btnAssets.Click += new System.EventHandler(this.btnAssets_Click);
+            // 
             // pMain
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
@@ -96,6 +125,9 @@ namespace Omega.Launcher.Forms
             this.Controls.Add(this.btnPlay);
             this.Controls.Add(this.btnUpdate);
             this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.richChangelog);
+            this.Controls.Add(this.btnCalendar);
+            this.Controls.Add(this.btnAssets);
             this.Name = "pMain";
             this.Text = "Omega Launcher";
             this.Shown += new System.EventHandler(this.pMain_Shown);
@@ -109,5 +141,8 @@ namespace Omega.Launcher.Forms
         internal System.Windows.Forms.Button btnPlay;
         internal System.Windows.Forms.Button btnUpdate;
         private System.Windows.Forms.Button btnClose;
+        internal System.Windows.Forms.RichTextBox richChangelog;
+        internal System.Windows.Forms.Button btnCalendar;
+        internal System.Windows.Forms.Button btnAssets;
     }
 }

@@ -24,6 +24,7 @@ namespace Omega.Launcher.Forms
         private async void pMain_Shown(object sender, EventArgs e)
         {
             await CheckFiles();
+            await new ChangeLog().CarregarChangelog(richChangelog);
         }
 
         /// <summary>
@@ -130,6 +131,16 @@ namespace Omega.Launcher.Forms
         {
             currentProgress.Style = ProgressBarStyle.Continuous;
             currentProgress.Value = value;
+        }
+
+        private void btnCalendar_Click(object sender, EventArgs e)
+        {
+            new pCalendar().Show();
+        }
+
+        private void btnAssets_Click(object sender, EventArgs e)
+        {
+            Common.ToggleAssetsFolder();
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -24,5 +24,10 @@ namespace Omega.Launcher.Source_files
         /// Name of the client that the launcher version API is asked about
         /// </summary>
         public static string clientName = ConfigurationManager.AppSettings["clientName"];
+
+        /// <summary>
+        /// Address of the calendar server's event list
+        /// </summary>
+        public static string calendarUrl = ConfigurationManager.AppSettings["calendarUrl"];
     }
 }

@@ -3,6 +3,7 @@
 //   /filelist.txt              one line per file under www/client/: "path<TAB>crc32", built on each request
 //   /client/..., /changelog/... the files under www/
 //   /launcher/version?client=N the newest launcher version and file of client N, from www/launcher.json
+//   /launcher/calendar         the calendar server's event list, from www/calendar.json
 // Anything else is 404; a request that fails (a missing folder, say) is 500. Run: mono UpdateServer.exe [port] (default 8085).
 using System;
 using System.IO;
@@ -56,6 +57,8 @@ namespace Stubs
                     body = Encoding.UTF8.GetBytes(FileList(Path.Combine(folder, "client")));
                 else if (path == "/launcher/version")
                     body = Encoding.UTF8.GetBytes(LauncherVersion(folder, context.Request.QueryString["client"]));
+                else if (path == "/launcher/calendar")
+                    body = File.ReadAllBytes(Path.Combine(folder, "calendar.json"));
                 else if (path.StartsWith("/client/") || path.StartsWith("/changelog/"))
                 {
                     string file = Path.Combine(folder, path.Substring(1));

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Omega.Launcher.Forms;
@@ -43,7 +44,10 @@ namespace Omega.Launcher.Tests
                 Application.Run(new Splash());
                 ended.Set();
             });
-            WaitFor(() => Globals.pForm != null && Globals.pForm.Visible);
+            WaitFor(() => Globals.pForm != null && Globals.pForm.IsHandleCreated && On(() => Main.Visible));
+            // The window's opening work ends with the changelog; a continuation left over after
+            // the window closes would run, and fail, in the next test's run.
+            WaitFor(() => On(() => Main.richChangelog.Text) != "");
         }
 
         public pMain Main => Globals.pForm;
@@ -64,7 +68,12 @@ namespace Omega.Launcher.Tests
 
         public void Dispose()
         {
-            On(Main.Close);
+            // Closes what the run opened too, such as the calendar, as the end of the process would.
+            On(() =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    form.Close();
+            });
             Assert.True(ended.Wait(10000));
         }
     }

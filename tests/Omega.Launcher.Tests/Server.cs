@@ -20,14 +20,24 @@ namespace Omega.Launcher.Tests
         public Server()
         {
             CopyFolder(RepoPath("stubs/UpdateServer/www"), Folder);
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            // Mono's WebBrowser never finishes the HTML to RTF conversion, so the main window gets
+            // an empty changelog.
+            File.WriteAllText(Path.Combine(Folder, "changelog", "changelog.txt"), "");
+            Port = FreePort();
             listener = UpdateServer.Start(Port, Folder);
             Globals.UpdateUrl = $"http://127.0.0.1:{Port}/";
             Globals.launcherUpdate = Globals.UpdateUrl + "launcher/version";
             Globals.clientName = "omega";
+            Globals.calendarUrl = Globals.UpdateUrl + "launcher/calendar";
+        }
+
+        public static int FreePort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
 
         public string ClientFile(string name) => Path.Combine(Folder, "client", name);

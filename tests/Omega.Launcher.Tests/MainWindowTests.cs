@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace Omega.Launcher.Tests
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void EmptyChangelogGivesItsMessage()
+        {
+            using (new Server())
+            using (var launcher = new Launcher())
+                Launcher.WaitFor(() => launcher.On(() => launcher.Main.richChangelog.Text) == "Não foi possível carregar o changelog. Verifique a conexão ou a URL.");
+        }
+
+        [Fact]
+        public void AssetsControlSwapsTheTwoFolders()
+        {
+            string basePath = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string name in new[] { "assets", "assets_original", "assets_opacidade" })
+                if (Directory.Exists(Path.Combine(basePath, name)))
+                    Directory.Delete(Path.Combine(basePath, name), true);
+            Directory.CreateDirectory(Path.Combine(basePath, "assets"));
+            File.WriteAllText(Path.Combine(basePath, "assets", "opacidade.txt"), "");
+            Directory.CreateDirectory(Path.Combine(basePath, "assets_original"));
+            File.WriteAllText(Path.Combine(basePath, "assets_original", "original.txt"), "");
+
+            using (new Server())
+            using (var launcher = new Launcher())
+                launcher.On(launcher.Main.btnAssets.PerformClick);
+
+            Assert.True(File.Exists(Path.Combine(basePath, "assets_opacidade", "opacidade.txt")));
+            Assert.True(File.Exists(Path.Combine(basePath, "assets", "original.txt")));
+            Assert.False(Directory.Exists(Path.Combine(basePath, "assets_original")));
+        }
+    }
+}
