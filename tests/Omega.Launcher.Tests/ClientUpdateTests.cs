@@ -10,7 +10,8 @@ namespace Omega.Launcher.Tests
         private static readonly string dataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
 
         /// <summary>
-        /// Leaves beside the launcher the server's items.txt and monsters.txt, and no version.txt
+        /// Copies the server's client files beside the launcher; unless allCurrent, monsters.txt
+        /// then differs and version.txt is missing, so only items.txt is current
         /// </summary>
         private static void PrepareClient(Server server, bool allCurrent)
         {
