@@ -15,6 +15,7 @@ namespace Omega.Launcher.Forms
     {
         int currentMonth;
         int currentYear;
+        int calendarLoads;
         TextBox eventTextBox;
 
         public pCalendar()
@@ -48,20 +49,22 @@ namespace Omega.Launcher.Forms
 
         private async Task LoadCalendar(int month, int year)
         {
-            tableDate.Controls.Clear();
+            int load = ++calendarLoads;
+            while (tableDate.Controls.Count > 0)
+                tableDate.Controls[0].Dispose();
             eventTextBox.Text = "";
 
             var eventos = new List<CalendarEvent>();
 
             // Runs on every month change. Any failure, whether network or JSON, falls back to the
-            // built-in list.
+            // built-in list; a null body gives no events.
             try
             {
                 using (var client = new WebClient())
                 {
                     client.Headers.Add("User-Agent", "Omega_launcher");
                     string json = await client.DownloadStringTaskAsync(Globals.calendarUrl);
-                    eventos = JsonConvert.DeserializeObject<List<CalendarEvent>>(json);
+                    eventos = JsonConvert.DeserializeObject<List<CalendarEvent>>(json) ?? new List<CalendarEvent>();
                 }
             }
             catch
@@ -71,6 +74,10 @@ namespace Omega.Launcher.Forms
                 ]";
                 eventos = JsonConvert.DeserializeObject<List<CalendarEvent>>(contingencia);
             }
+
+            // A month change made while this download was pending has started a newer load.
+            if (load != calendarLoads)
+                return;
 
             DateTime firstDay = new DateTime(year, month, 1);
             // Maps DayOfWeek to a Monday-first column: Sunday (0) becomes (0+6)%7 = 6 and Monday
@@ -103,11 +110,12 @@ namespace Omega.Launcher.Forms
                     CalendarEvent evento = null;
 
                     // Ranges are inclusive at both ends, and the first matching event in list
-                    // order wins, so an overlapping later event is not shown on that day.
+                    // order wins, so an overlapping later event is not shown on that day. An event
+                    // whose dates can't be read is skipped.
                     foreach (var ev in eventos)
                     {
-                        DateTime de = DateTime.Parse(ev.datefrom);
-                        DateTime ate = DateTime.Parse(ev.until);
+                        if (!DateTime.TryParse(ev.datefrom, out DateTime de) || !DateTime.TryParse(ev.until, out DateTime ate))
+                            continue;
                         if (de.Date <= atual.Date && ate.Date >= atual.Date)
                         {
                             evento = ev;

@@ -2,7 +2,9 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Omega.Launcher.Forms;
 using Omega.Launcher.Source_files;
@@ -102,6 +104,50 @@ namespace Omega.Launcher.Tests
                 GoTo(launcher, calendar, thisMonth, december);
                 GoTo(launcher, calendar, december, december.AddMonths(1));
                 GoTo(launcher, calendar, december.AddMonths(1), december);
+            }
+        }
+
+        [Fact]
+        public void UnreadableEventsStillShowTheMonth()
+        {
+            using (var server = new Server())
+            {
+                string file = Path.Combine(server.Folder, "calendar.json");
+                File.WriteAllText(file, "null");
+                using (var launcher = new Launcher())
+                {
+                    var calendar = Open(launcher);
+                    var next = thisMonth.AddMonths(1);
+                    File.WriteAllText(file, $"[{{\"datefrom\": \"em breve\", \"name\": \"Sem data\"}}," +
+                        $" {{\"datefrom\": \"{next:yyyy-MM-}02\", \"until\": \"{next:yyyy-MM-}02\", \"name\": \"Torneio\"}}]");
+                    GoTo(launcher, calendar, thisMonth, next);
+                    Assert.Equal("Torneio", Day(launcher, calendar, 2).eventName);
+                }
+            }
+        }
+
+        [Fact]
+        public void MonthChangedAgainDuringADownloadShowsOnlyTheLastMonth()
+        {
+            using (new Server())
+            using (var launcher = new Launcher())
+            {
+                var calendar = Open(launcher);
+                // A calendar server that answers once both months' downloads are waiting
+                var slowServer = new HttpListener();
+                int port = Server.FreePort();
+                slowServer.Prefixes.Add($"http://127.0.0.1:{port}/");
+                slowServer.Start();
+                Globals.calendarUrl = $"http://127.0.0.1:{port}/";
+                Click(launcher, Part(calendar, "pic_Adv"));
+                Click(launcher, Part(calendar, "pic_Adv"));
+                foreach (var request in new[] { slowServer.GetContext(), slowServer.GetContext() })
+                    request.Response.Close(Encoding.UTF8.GetBytes("[]"), false);
+
+                var last = thisMonth.AddMonths(2);
+                Launcher.WaitFor(() => launcher.On(() => Part(calendar, "lblMonthYear").Text) == MonthText(last));
+                Assert.Equal(DateTime.DaysInMonth(last.Year, last.Month), launcher.On(() => Part(calendar, "tableDate").Controls.Count));
+                slowServer.Stop();
             }
         }
 
