@@ -155,21 +155,25 @@ namespace Omega.Launcher.Source_files
             string assetsPath = Path.Combine(basePath, "assets");
             string originalPath = Path.Combine(basePath, "assets_original");
             string opacidadePath = Path.Combine(basePath, "assets_opacidade");
+            // Swaps back and forth: whichever of the two is beside assets is swapped in.
+            string swapInPath = Directory.Exists(originalPath) ? originalPath : opacidadePath;
+            string swapOutPath = swapInPath == originalPath ? opacidadePath : originalPath;
 
             try
             {
-                if (!Directory.Exists(assetsPath))
+                if (!Directory.Exists(assetsPath) || !Directory.Exists(swapInPath))
                 {
                     MessageBox.Show("Assets folder not found.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
-                Directory.Move(assetsPath, opacidadePath);
+                Directory.Move(assetsPath, swapOutPath);
 
-                Directory.Move(originalPath, assetsPath);
+                Directory.Move(swapInPath, assetsPath);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Omega.Launcher.Tests
@@ -28,11 +30,26 @@ namespace Omega.Launcher.Tests
 
             using (new Server())
             using (var launcher = new Launcher())
+            {
                 launcher.On(launcher.Main.btnAssets.PerformClick);
+                Assert.True(File.Exists(Path.Combine(basePath, "assets_opacidade", "opacidade.txt")));
+                Assert.True(File.Exists(Path.Combine(basePath, "assets", "original.txt")));
+                Assert.False(Directory.Exists(Path.Combine(basePath, "assets_original")));
 
-            Assert.True(File.Exists(Path.Combine(basePath, "assets_opacidade", "opacidade.txt")));
-            Assert.True(File.Exists(Path.Combine(basePath, "assets", "original.txt")));
-            Assert.False(Directory.Exists(Path.Combine(basePath, "assets_original")));
+                // A second click swaps them back.
+                launcher.On(launcher.Main.btnAssets.PerformClick);
+                Assert.True(File.Exists(Path.Combine(basePath, "assets", "opacidade.txt")));
+                Assert.True(File.Exists(Path.Combine(basePath, "assets_original", "original.txt")));
+                Assert.False(Directory.Exists(Path.Combine(basePath, "assets_opacidade")));
+
+                // With nothing to swap in, assets stays where it is and an error is shown.
+                Directory.Delete(Path.Combine(basePath, "assets_original"), true);
+                launcher.Main.BeginInvoke(new Action(launcher.Main.btnAssets.PerformClick));
+                Form error = null;
+                Launcher.WaitFor(() => (error = launcher.On(() => Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Text == "Error"))) != null);
+                launcher.On(error.Close);
+                Assert.True(File.Exists(Path.Combine(basePath, "assets", "opacidade.txt")));
+            }
         }
     }
 }
