@@ -58,7 +58,7 @@ namespace Omega.Launcher.Source_files
 
         private async Task<string> HtmlToRtfViaWebBrowser(string htmlContent) 
         {
-            if (Application.OpenForms.Count == 0 || Application.OpenForms[0].InvokeRequired)
+            if (Application.OpenForms.Count > 0 && Application.OpenForms[0].InvokeRequired)
             {
                 return (string)await Task.Run(() => Application.OpenForms[0].Invoke(new Func<string>(() => ConvertHtmlOnUIThread(htmlContent))));
             }
