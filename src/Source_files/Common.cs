@@ -7,7 +7,7 @@ using System.Security.Cryptography;
 using System.Text.Json;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Cyclic.Redundancy.Check;
+using Force.Crc32;
 using Newtonsoft.Json;
 using Omega.Launcher.Forms;
 
@@ -66,7 +66,7 @@ namespace Omega.Launcher.Source_files
                 return string.Empty;
             try
             {
-                using (CRC md5 = new CRC())
+                using (Crc32Algorithm md5 = new Crc32Algorithm())
                 {
                     using (var stream = File.OpenRead(name))
                     {

@@ -10,7 +10,7 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
-using Cyclic.Redundancy.Check;
+using Force.Crc32;
 using Newtonsoft.Json.Linq;
 
 namespace Stubs
@@ -92,7 +92,7 @@ namespace Stubs
             foreach (string file in Directory.GetFiles(clientFolder, "*", SearchOption.AllDirectories))
             {
                 string name = file.Substring(clientFolder.Length + 1).Replace('\\', '/');
-                using (var crc = new CRC())
+                using (var crc = new Crc32Algorithm())
                 using (var stream = File.OpenRead(file))
                     list.Append(name).Append('\t').Append(BitConverter.ToString(crc.ComputeHash(stream)).Replace("-", "").ToLower()).Append('\n');
             }
