@@ -32,8 +32,8 @@ namespace Omega.Launcher.Forms
         /// </summary>
         private async Task CheckFiles()
         {
-            Common.updatestr();
-            Common.workdid();
+            Common.DisableStart();
+            Common.ShowBuffering();
             Common.ChangeStatus("CHECKING");
 
             string list;
@@ -74,7 +74,7 @@ namespace Omega.Launcher.Forms
                 string localFile = Path.Combine(basePath, outdatedFiles[i]);
                 Directory.CreateDirectory(Path.GetDirectoryName(localFile));
                 Common.ChangeStatus("DOWNLOADING", outdatedFiles[i]);
-                Common.workdid();
+                Common.ShowBuffering();
                 using (var client = new WebClient())
                 {
                     client.DownloadProgressChanged += (s, args) => Common.UpdateCurrentProgress(args.ProgressPercentage);
@@ -88,7 +88,7 @@ namespace Omega.Launcher.Forms
         private void btnPlay_Click(object sender, EventArgs e)
         {
             // Point the client's config at this launcher's server: its host and port.
-            clsConfigEditor.ccjangesite(new Uri(Globals.UpdateUrl).Authority + "/");
+            clsConfigEditor.ChangeSite(new Uri(Globals.UpdateUrl).Authority + "/");
             Process.Start(new ProcessStartInfo(Path.Combine(basePath, Settings.Default.clientExe)) { WorkingDirectory = basePath });
             if (Settings.Default.closeClient)
                 Close();
@@ -127,7 +127,7 @@ namespace Omega.Launcher.Forms
         /// <summary>
         /// Update the progress bar of the current file
         /// </summary>
-        public void updProgess(int value, int speed)
+        public void updProgress(int value, int speed)
         {
             currentProgress.Style = ProgressBarStyle.Continuous;
             currentProgress.Value = value;

@@ -42,16 +42,16 @@ namespace Omega.Launcher.Source_files
         {
             if (value < 0 || value > 100)
                 return;
-            Globals.pForm.updProgess(value, 0);
+            Globals.pForm.updProgress(value, 0);
         }
 
 
-        public static void updatestr()
+        public static void DisableStart()
         {
             Globals.pForm.showPlay(false);
         }
 
-        public static void workdid()
+        public static void ShowBuffering()
         {
             Globals.pForm.showBuffering();
         }
@@ -66,11 +66,11 @@ namespace Omega.Launcher.Source_files
                 return string.Empty;
             try
             {
-                using (Crc32Algorithm md5 = new Crc32Algorithm())
+                using (Crc32Algorithm crc = new Crc32Algorithm())
                 {
                     using (var stream = File.OpenRead(name))
                     {
-                        string hash = BitConverter.ToString(md5.ComputeHash(stream))
+                        string hash = BitConverter.ToString(crc.ComputeHash(stream))
                             .Replace("-", "")
                             .ToLower();
 

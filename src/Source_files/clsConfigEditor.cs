@@ -6,7 +6,7 @@ namespace Omega.Launcher.Source_files
 {
     public class clsConfigEditor
     {
-        public static void ccjangesite(string novoSite)
+        public static void ChangeSite(string novoSite)
         {
             string filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "conf/config.ini");
 
