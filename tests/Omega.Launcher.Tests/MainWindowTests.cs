@@ -44,10 +44,13 @@ namespace Omega.Launcher.Tests
 
                 // With nothing to swap in, assets stays where it is and an error is shown.
                 Directory.Delete(Path.Combine(basePath, "assets_original"), true);
-                launcher.Main.BeginInvoke(new Action(launcher.Main.btnAssets.PerformClick));
+                IAsyncResult click = launcher.Main.BeginInvoke(new Action(launcher.Main.btnAssets.PerformClick));
                 Form error = null;
                 Launcher.WaitFor(() => (error = launcher.On(() => Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Text == "Error"))) != null);
                 launcher.On(error.Close);
+                // The click returns once the message's own loop has ended; a window closed before
+                // then would stay open.
+                launcher.Main.EndInvoke(click);
                 Assert.True(File.Exists(Path.Combine(basePath, "assets", "opacidade.txt")));
             }
         }
