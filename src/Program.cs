@@ -21,7 +21,7 @@ namespace Omega.Launcher
 
             AppDomain.CurrentDomain.UnhandledException += (sender, e) =>
             {
-                MessageBox.Show($"Erro fatal: {(e.ExceptionObject)}", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show($"Erro fatal: {e.ExceptionObject}", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(1);
             };
 

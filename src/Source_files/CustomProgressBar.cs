@@ -24,7 +24,7 @@ namespace Omega.Launcher.Source_files
             }
 
             // Define o tamanho da barra de progresso com base no valor
-            float percent = (float)this.Value / (float)this.Maximum;
+            float percent = (float)this.Value / this.Maximum;
             Rectangle progressRectangle = new Rectangle(
                 0, 0,
                 (int)(rect.Width * percent),

@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
 using Omega.Launcher.Properties;
-using System.Dynamic;
 
 namespace Omega.Launcher.Source_files
 {
@@ -45,8 +44,7 @@ namespace Omega.Launcher.Source_files
                 form.ClientSize = alphaBmp.Size;
 
             // define a região com base no canal alpha (pixels com alpha alto viram região visível)
-            Region r = BitmapToRegionFromAlpha(alphaBmp, alphaThreshold, form.ClientSize, stretched: stretch);
-            form.Region = r;
+            form.Region = BitmapToRegionFromAlpha(alphaBmp, alphaThreshold, form.ClientSize, stretched: stretch);
 
             form.ResumeLayout();
         }
@@ -177,9 +175,7 @@ namespace Omega.Launcher.Source_files
 
                 bmp.UnlockBits(data);
 
-                Region region = new Region(gp);
-                gp.Dispose();
-                return region;
+                return new Region(gp);
             }
         }
 
