@@ -183,7 +183,7 @@ namespace Omega.Launcher.Forms
 
         /// <summary>
         /// Property names match the JSON keys; datefrom and until are date strings parsed with
-        /// DateTime.Parse.
+        /// DateTime.TryParse.
         /// </summary>
         public class CalendarEvent
         {
